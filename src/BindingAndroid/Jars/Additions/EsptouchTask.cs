@@ -265,32 +265,6 @@ public unsafe __EsptouchTask(string apSsid, string apBssid, string apPassword, g
 }
 
 namespace Com.Lorrador.Android.Esptouch.Task {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']"
-	[Register ("com/lorrador/android/esptouch/task/__IEsptouchTask", DoNotGenerateAcw=true)]
-	[global::System.Diagnostics.DebuggerTypeProxyAttribute (typeof (I__IEsptouchTaskInvoker))]
-	internal interface I__IEsptouchTask : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/method[@name='isCancelled' and count(parameter)=0]"
-		[Register ("isCancelled", "()Z", "GetIsCancelledHandler:Com.Lorrador.Android.Esptouch.Task.I__IEsptouchTaskInvoker, EspTouchBinding_Droid")]
-		bool IsCancelled { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/method[@name='executeForResult' and count(parameter)=0]"
-		[Register ("executeForResult", "()Lcom/lorrador/android/esptouch/IEsptouchResult;", "GetExecuteForResultHandler:Com.Lorrador.Android.Esptouch.Task.I__IEsptouchTaskInvoker, EspTouchBinding_Droid")]
-		global::Com.Lorrador.Android.Esptouch.IEsptouchResult ExecuteForResult ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/method[@name='executeForResults' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("executeForResults", "(I)Ljava/util/List;", "GetExecuteForResults_IHandler:Com.Lorrador.Android.Esptouch.Task.I__IEsptouchTaskInvoker, EspTouchBinding_Droid")]
-		global::System.Collections.Generic.IList<global::Com.Lorrador.Android.Esptouch.IEsptouchResult> ExecuteForResults (int expectTaskResultCount);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/method[@name='interrupt' and count(parameter)=0]"
-		[Register ("interrupt", "()V", "GetInterruptHandler:Com.Lorrador.Android.Esptouch.Task.I__IEsptouchTaskInvoker, EspTouchBinding_Droid")]
-		void Interrupt ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/method[@name='setEsptouchListener' and count(parameter)=1 and parameter[1][@type='com.lorrador.android.esptouch.IEsptouchListener']]"
-		[Register ("setEsptouchListener", "(Lcom/lorrador/android/esptouch/IEsptouchListener;)V", "GetSetEsptouchListener_Lcom_lorrador_android_esptouch_IEsptouchListener_Handler:Com.Lorrador.Android.Esptouch.Task.I__IEsptouchTaskInvoker, EspTouchBinding_Droid")]
-		void SetEsptouchListener (global::Com.Lorrador.Android.Esptouch.IEsptouchListener p0);
-	}
-
 	[global::Android.Runtime.RegisterAttribute ("com/lorrador/android/esptouch/task/__IEsptouchTask", DoNotGenerateAcw=true)]
 	internal class I__IEsptouchTaskInvoker : global::Java.Lang.Object, I__IEsptouchTask {
 
