@@ -13,6 +13,7 @@ bool hidden = args.Length > 4 && args [4] == "hidden";
 Java.Lang.JavaSystem.SetProperty ("esptouch.targetHostname", "127.0.0.1");
 
 var task = new EsptouchTask (args [0], args [1], args [2], hidden, Application.Context);
+task.Esptouch += (sender, e) => Console.WriteLine ("added device {0}", e.P0.Bssid);
 Console.WriteLine ("provisioning {0} device(s) onto '{1}'...", devices, args [0]);
 var results = task.ExecuteForResults (devices);
 if (!results [0].IsSuc) {

@@ -56,6 +56,14 @@ public class ProtocolTests {
 		Assert.Equal (new DatumCode (Ssid, Bssid, Password, ip, true).GetU8s ().Select (u8 => (int) u8), generator.GetDCBytes2 ().Select (d => d.Length));
 	}
 
+	[Fact]
+	public void ABadBssidThrowsJavasExceptionInCSharp ()
+	{
+		var e = Assert.Throws<Java.Lang.Throwable> (() => new DatumCode (Ssid, "zz:fe:34:ab:cd:ef", Password, InetAddress.GetByName ("127.0.0.1"), false));
+
+		Assert.Contains ("\"zz\"", e.Message);
+	}
+
 	// Each three lengths: (crcHigh|dataHigh) + 40, 296 + index, (crcLow|dataLow) + 40; the CRC-8 of the byte and index must hold.
 	static byte[] Decode (char[] lengths)
 	{

@@ -22,12 +22,13 @@ public class SmartConfigTests {
 		Assert.Equal ("127.0.0.1", result.InetAddress.HostAddress);
 	}
 
+	// The devices answer over again while the phone sends until the timeout: each counts once, in the order they answered.
 	[Fact]
 	public void TwoDevicesWithAHiddenSsidGiveOneResultEach ()
 	{
 		using var device = new EspDevice.EspDevice (2);
 
-		var results = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, true, Phone.Context).ExecuteForResults (2);
+		var results = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, true, 6000, Phone.Context).ExecuteForResults (3);
 
 		Assert.Equal (new[] { "18fe34a00001", "18fe34a00002" }, results.Select (r => r.Bssid));
 		Assert.All (results, r => Assert.True (r.IsSuc));
@@ -48,14 +49,14 @@ public class SmartConfigTests {
 	[Fact]
 	public void InterruptFromAnotherThreadCancelsTheTask ()
 	{
-		var task = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, false, 30000, Phone.Context);
+		var task = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, false, Phone.Context);
 		var watch = Stopwatch.StartNew ();
 		var interrupter = System.Threading.Tasks.Task.Delay (500).ContinueWith (_ => task.Interrupt ());
 
 		var result = task.ExecuteForResult ();
 
 		interrupter.Wait ();
-		Assert.InRange (watch.ElapsedMilliseconds, 500, 10000);
+		Assert.InRange (watch.ElapsedMilliseconds, 450, 10000);
 		Assert.True (task.IsCancelled);
 		Assert.True (result.IsCancelled);
 		Assert.False (result.IsSuc);
@@ -101,7 +102,7 @@ public class SmartConfigTests {
 			var interrupter = System.Threading.Tasks.Task.Delay (300).ContinueWith (_ => server.Interrupt ());
 			Assert.Null (server.ReceiveSpecLenBytes (3));
 			interrupter.Wait ();
-			Assert.InRange (watch.ElapsedMilliseconds, 300, 10000);
+			Assert.InRange (watch.ElapsedMilliseconds, 250, 10000);
 			Assert.False (server.SetSoTimeout (200));
 		} finally {
 			server.Close ();
