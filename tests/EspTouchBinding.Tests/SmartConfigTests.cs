@@ -47,7 +47,7 @@ public class SmartConfigTests {
 	}
 
 	[Fact]
-	public void InterruptFromAnotherThreadCancelsTheTask ()
+	public async System.Threading.Tasks.Task InterruptFromAnotherThreadCancelsTheTask ()
 	{
 		var task = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, false, Phone.Context);
 		var watch = Stopwatch.StartNew ();
@@ -55,7 +55,7 @@ public class SmartConfigTests {
 
 		var result = task.ExecuteForResult ();
 
-		interrupter.Wait ();
+		await interrupter;
 		Assert.InRange (watch.ElapsedMilliseconds, 450, 10000);
 		Assert.True (task.IsCancelled);
 		Assert.True (result.IsCancelled);
@@ -63,7 +63,7 @@ public class SmartConfigTests {
 	}
 
 	[Fact]
-	public void AnAnswerWithAWrongFirstByteIsNotTaken ()
+	public async System.Threading.Tasks.Task AnAnswerWithAWrongFirstByteIsNotTaken ()
 	{
 		var task = new EsptouchTask (Phone.Ssid, Phone.Bssid, Phone.Password, 2000, Phone.Context);
 		using var sender = new UdpClient ();
@@ -75,12 +75,12 @@ public class SmartConfigTests {
 
 		var result = task.ExecuteForResult ();
 
-		answering.Wait ();
+		await answering;
 		Assert.False (result.IsSuc);
 	}
 
 	[Fact]
-	public void UdpSocketServerReceivesDatagramsOfTheAskedLengthUntilInterrupted ()
+	public async System.Threading.Tasks.Task UdpSocketServerReceivesDatagramsOfTheAskedLengthUntilInterrupted ()
 	{
 		var server = new UDPSocketServer (18300, 2000, Phone.Context);
 		using var sender = new UdpClient ();
@@ -101,7 +101,7 @@ public class SmartConfigTests {
 			var watch = Stopwatch.StartNew ();
 			var interrupter = System.Threading.Tasks.Task.Delay (300).ContinueWith (_ => server.Interrupt ());
 			Assert.Null (server.ReceiveSpecLenBytes (3));
-			interrupter.Wait ();
+			await interrupter;
 			Assert.InRange (watch.ElapsedMilliseconds, 250, 10000);
 			Assert.False (server.SetSoTimeout (200));
 		} finally {
