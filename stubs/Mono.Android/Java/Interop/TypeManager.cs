@@ -32,7 +32,7 @@ namespace Java.Interop {
 		internal static IEnumerable<Type> GetTypes (string jniName)
 		{
 			lock (registered) {
-				foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().Where (IsBinding).Where (scanned.Add)) {
+				foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().Where (scanned.Add).Where (IsBinding).ToList ()) {
 					assembly.GetType ("Java.Interop.__TypeRegistrations")?.GetMethod ("RegisterPackages", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (null, null);
 					foreach (var type in assembly.GetTypes ()) {
 						var name = type.GetCustomAttribute<RegisterAttribute> (false)?.Name;
