@@ -232,14 +232,10 @@ namespace Android.Runtime {
 					((delegate* unmanaged<IntPtr, IntPtr, int, int, char*, void>) Fn [209]) (Handle, c, 0, chars.Length, p);
 				return c;
 			case byte[][] arrays:
-				IntPtr byteArrayClass = FindClass ("[B");
-				IntPtr a = Check (((delegate* unmanaged<IntPtr, int, IntPtr, IntPtr, IntPtr>) Fn [172]) (Handle, arrays.Length, byteArrayClass, IntPtr.Zero));
-				DeleteGlobalRef (byteArrayClass);
-				for (int i = 0; i < arrays.Length; i++) {
-					IntPtr item = NewArray (arrays [i]);
-					((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr, void>) Fn [174]) (Handle, a, i, item);
+				var items = arrays.Select (NewArray).ToArray ();
+				IntPtr a = NewObjectArray (items, "[B");
+				foreach (var item in items)
 					DeleteLocalRef (item);
-				}
 				return a;
 			}
 			throw new NotSupportedException ("Arrays of " + typeof (T) + " are not supported.");
@@ -264,8 +260,7 @@ namespace Android.Runtime {
 			} else if (element_type == typeof (byte[])) {
 				var arrays = new byte [length][];
 				for (int i = 0; i < length; i++) {
-					IntPtr item = Check (((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr>) Fn [173]) (Handle, array_ptr, i));
-					arrays [i] = (byte[]) GetArray (item, JniHandleOwnership.TransferLocalRef, typeof (byte));
+					arrays [i] = (byte[]) GetArray (GetObjectArrayElement (array_ptr, i), JniHandleOwnership.TransferLocalRef, typeof (byte));
 				}
 				result = arrays;
 			} else
@@ -283,8 +278,6 @@ namespace Android.Runtime {
 				((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr, void>) Fn [174]) (Handle, a, i, items [i]);
 			return a;
 		}
-
-		internal static int GetArrayLength (IntPtr array) => ((delegate* unmanaged<IntPtr, IntPtr, int>) Fn [171]) (Handle, array);
 
 		internal static IntPtr GetObjectArrayElement (IntPtr array, int index)
 			=> Check (((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr>) Fn [173]) (Handle, array, index));
