@@ -44,6 +44,11 @@ public sealed class EspDevice : IDisposable {
 		recent [0] = recent [1];
 		recent [1] = recent [2];
 		recent [2] = length;
+		// Every run, and every round of it, starts with guide codes: decode each from its own datagrams alone.
+		if (length >= 512 && length <= 515) {
+			datum.Clear ();
+			last = -1;
+		}
 		int high = recent [0] - 40, index = recent [1] - 296, low = recent [2] - 40;
 		if (index < 0 || index > 127 || high < 0 || high > 255 || low < 0 || low > 255)
 			return;
