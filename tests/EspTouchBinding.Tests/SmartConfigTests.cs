@@ -92,6 +92,9 @@ public class SmartConfigTests {
 			Assert.Null (server.ReceiveSpecLenBytes (3));
 			sender.Send (new byte[] { 0x7f, 2 }, 2, to);
 			Assert.Equal (0x7f, server.ReceiveOneByte ());
+			byte[] longer = Enumerable.Range (0, 100).Select (i => (byte) i).ToArray ();
+			sender.Send (longer, longer.Length, to);
+			Assert.Equal (longer, server.ReceiveSpecLenBytes (100));
 
 			Assert.True (server.SetSoTimeout (200));
 			Assert.Null (server.ReceiveSpecLenBytes (3));

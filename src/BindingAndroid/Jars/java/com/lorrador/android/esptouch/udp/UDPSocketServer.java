@@ -14,7 +14,8 @@ import java.util.Arrays;
  */
 public class UDPSocketServer {
 
-    private static final int BUFFER_SIZE = 64;
+    // holds any UDP datagram whole, so that a longer one is never cut to the asked length
+    private static final int BUFFER_SIZE = 65536;
 
     private final DatagramSocket mServerSocket;
     private final WifiManager.MulticastLock mLock;
