@@ -28,14 +28,14 @@ namespace Com.Lorrador.Android.Esptouch
 		public unsafe BuildConfig ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
-			if (((object) this).GetType () != typeof (BuildConfig)) {
+			if (GetType () != typeof (BuildConfig)) {
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "()V", Array.Empty<JValue> ()),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V", Array.Empty<JValue> ()),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V", Array.Empty<JValue> ());
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V", Array.Empty<JValue> ());
 				return;
 			}
 
@@ -44,26 +44,26 @@ namespace Com.Lorrador.Android.Esptouch
 			SetHandle (
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor, Array.Empty<JValue> ()),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor, Array.Empty<JValue> ());
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor, Array.Empty<JValue> ());
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[global::Android.Runtime.RegisterAttribute ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.lorrador.android.esptouch";
+		public const string ApplicationId = "com.lorrador.android.esptouch";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[global::Android.Runtime.RegisterAttribute ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[global::Android.Runtime.RegisterAttribute ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[global::Android.Runtime.RegisterAttribute ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[global::Android.Runtime.RegisterAttribute ("VERSION_CODE")]
-		public const int VersionCode = (int) 1;
+		public const int VersionCode = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[global::Android.Runtime.RegisterAttribute ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0";
+		public const string VersionName = "1.0";
 	}
 }

@@ -29,7 +29,7 @@ namespace Com.Lorrador.Android.Esptouch
 		public unsafe EsptouchResult (bool isSuc, string bssid, global::Java.Net.InetAddress inetAddress)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			IntPtr native_bssid = JNIEnv.NewString (bssid);
@@ -38,11 +38,11 @@ namespace Com.Lorrador.Android.Esptouch
 				__args [0] = new JValue (isSuc);
 				__args [1] = new JValue (native_bssid);
 				__args [2] = new JValue (inetAddress);
-				if (((object) this).GetType () != typeof (EsptouchResult)) {
+				if (GetType () != typeof (EsptouchResult)) {
 					SetHandle (
-							global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "(ZLjava/lang/String;Ljava/net/InetAddress;)V", __args),
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(ZLjava/lang/String;Ljava/net/InetAddress;)V", __args),
 							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(ZLjava/lang/String;Ljava/net/InetAddress;)V", __args);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(ZLjava/lang/String;Ljava/net/InetAddress;)V", __args);
 					return;
 				}
 
@@ -51,7 +51,7 @@ namespace Com.Lorrador.Android.Esptouch
 				SetHandle (
 						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_ZLjava_lang_String_Ljava_net_InetAddress_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_ZLjava_lang_String_Ljava_net_InetAddress_, __args);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_ZLjava_lang_String_Ljava_net_InetAddress_, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_bssid);
 				GC.KeepAlive (inetAddress);
@@ -81,10 +81,10 @@ namespace Com.Lorrador.Android.Esptouch
 			get {
 				if (id_getBssid == IntPtr.Zero)
 					id_getBssid = JNIEnv.GetMethodID (class_ref, "getBssid", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
-					return JNIEnv.GetString (global::Android.Runtime.JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBssid), JniHandleOwnership.TransferLocalRef);
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getBssid), JniHandleOwnership.TransferLocalRef);
 				else
-					return JNIEnv.GetString (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBssid", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+					return JNIEnv.GetString (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBssid", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -111,10 +111,10 @@ namespace Com.Lorrador.Android.Esptouch
 			get {
 				if (id_getInetAddress == IntPtr.Zero)
 					id_getInetAddress = JNIEnv.GetMethodID (class_ref, "getInetAddress", "()Ljava/net/InetAddress;");
-				if (((object) this).GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::Java.Net.InetAddress> (global::Android.Runtime.JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getInetAddress), JniHandleOwnership.TransferLocalRef);
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Net.InetAddress> (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getInetAddress), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::Java.Net.InetAddress> (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getInetAddress", "()Ljava/net/InetAddress;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Java.Net.InetAddress> (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getInetAddress", "()Ljava/net/InetAddress;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -158,10 +158,10 @@ namespace Com.Lorrador.Android.Esptouch
 			get {
 				if (id_isCancelled == IntPtr.Zero)
 					id_isCancelled = JNIEnv.GetMethodID (class_ref, "isCancelled", "()Z");
-				if (((object) this).GetType () == ThresholdType)
-					return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isCancelled);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_isCancelled);
 				else
-					return JNIEnv.CallNonvirtualBooleanMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isCancelled", "()Z"));
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isCancelled", "()Z"));
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.lorrador.android.esptouch']/class[@name='EsptouchResult']/method[@name='setIsCancelled' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.RegisterAttribute ("setIsCancelled", "(Z)V", "GetSetIsCancelled_ZHandler")]
@@ -171,10 +171,10 @@ namespace Com.Lorrador.Android.Esptouch
 
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
-				if (((object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setIsCancelled_Z, __args);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setIsCancelled_Z, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsCancelled", "(Z)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsCancelled", "(Z)V"), __args);
 			}
 		}
 
@@ -201,10 +201,10 @@ namespace Com.Lorrador.Android.Esptouch
 			get {
 				if (id_isSuc == IntPtr.Zero)
 					id_isSuc = JNIEnv.GetMethodID (class_ref, "isSuc", "()Z");
-				if (((object) this).GetType () == ThresholdType)
-					return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isSuc);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_isSuc);
 				else
-					return JNIEnv.CallNonvirtualBooleanMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isSuc", "()Z"));
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isSuc", "()Z"));
 			}
 		}
 		

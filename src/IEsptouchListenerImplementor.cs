@@ -12,7 +12,7 @@ namespace Com.Lorrador.Android.Esptouch {
 				global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/lorrador/android/esptouch/IEsptouchListenerImplementor", "()V"),
 				global::Android.Runtime.JniHandleOwnership.TransferLocalRef)
 		{
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 

@@ -40,7 +40,7 @@ namespace Com.Lorrador.Android.Esptouch {
 				id_onEsptouchResultAdded_Lcom_lorrador_android_esptouch_IEsptouchResult_ = JNIEnv.GetMethodID (class_ref, "onEsptouchResultAdded", "(Lcom/lorrador/android/esptouch/IEsptouchResult;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onEsptouchResultAdded_Lcom_lorrador_android_esptouch_IEsptouchResult_, __args);
+			JNIEnv.CallVoidMethod  (Handle, id_onEsptouchResultAdded_Lcom_lorrador_android_esptouch_IEsptouchResult_, __args);
 		}
 
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lorrador/android/esptouch/IEsptouchListener");
@@ -68,7 +68,7 @@ namespace Com.Lorrador.Android.Esptouch {
 
 		public IEsptouchListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}

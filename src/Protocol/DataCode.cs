@@ -9,7 +9,7 @@ public class DataCode : global::Java.Lang.Object, global::Com.Lorrador.Android.E
 
 	// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch.protocol']/class[@name='DataCode']/field[@name='DATA_CODE_LEN']"
 	[Register ("DATA_CODE_LEN")]
-	public const int DataCodeLen = (int) 6;
+	public const int DataCodeLen = 6;
 
 	internal static IntPtr java_class_handle;
 	internal static IntPtr class_ref {

@@ -30,7 +30,7 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         [global::Android.Runtime.RegisterAttribute (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", "")]
         public unsafe DatumCode (string apSsid, string apBssid, string apPassword, global::Java.Net.InetAddress ipAddress, bool isSsidHiden) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             IntPtr native_apSsid = JNIEnv.NewString (apSsid);
@@ -43,16 +43,16 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
                 __args [2] = new JValue (native_apPassword);
                 __args [3] = new JValue (ipAddress);
                 __args [4] = new JValue (isSsidHiden);
-                if (((object) this).GetType () != typeof (DatumCode)) {
-                    SetHandle (JNIEnv.StartCreateInstance (((object) this).GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args), JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args);
+                if (GetType () != typeof (DatumCode)) {
+                    SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args);
                     return;
                 }
 
                 if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z == IntPtr.Zero)
                     id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V");
                 SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args);
+                JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args);
             } finally {
                 JNIEnv.DeleteLocalRef (native_apSsid);
                 JNIEnv.DeleteLocalRef (native_apBssid);
@@ -82,10 +82,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getBytes == IntPtr.Zero)
                 id_getBytes = JNIEnv.GetMethodID (class_ref, "getBytes", "()[B");
-            if (((object) this).GetType () == ThresholdType)
-                return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBytes), JniHandleOwnership.TransferLocalRef, typeof (byte));
+            if (GetType () == ThresholdType)
+                return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getBytes), JniHandleOwnership.TransferLocalRef, typeof (byte));
             else
-                return (byte[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBytes", "()[B")), JniHandleOwnership.TransferLocalRef, typeof (byte));
+                return (byte[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBytes", "()[B")), JniHandleOwnership.TransferLocalRef, typeof (byte));
         }
 
         static Delegate cb_getU8s;
@@ -109,10 +109,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getU8s == IntPtr.Zero)
                 id_getU8s = JNIEnv.GetMethodID (class_ref, "getU8s", "()[C");
-            if (((object) this).GetType () == ThresholdType)
-                return (char[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getU8s), JniHandleOwnership.TransferLocalRef, typeof (char));
+            if (GetType () == ThresholdType)
+                return (char[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getU8s), JniHandleOwnership.TransferLocalRef, typeof (char));
             else
-                return (char[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getU8s", "()[C")), JniHandleOwnership.TransferLocalRef, typeof (char));
+                return (char[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getU8s", "()[C")), JniHandleOwnership.TransferLocalRef, typeof (char));
         }
     }
 }

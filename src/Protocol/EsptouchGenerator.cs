@@ -31,7 +31,7 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         [global::Android.Runtime.RegisterAttribute (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", "")]
         public unsafe EsptouchGenerator (string apSsid, string apBssid, string apPassword, InetAddress inetAddress, bool isSsidHiden) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             IntPtr native_apSsid = JNIEnv.NewString (apSsid);
@@ -44,16 +44,16 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
                 __args [2] = new JValue (native_apPassword);
                 __args [3] = new JValue (inetAddress);
                 __args [4] = new JValue (isSsidHiden);
-                if (((object) this).GetType () != typeof (EsptouchGenerator)) {
-                    SetHandle (JNIEnv.StartCreateInstance (((object) this).GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args), JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args);
+                if (GetType () != typeof (EsptouchGenerator)) {
+                    SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V", __args);
                     return;
                 }
 
                 if (id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z == IntPtr.Zero)
                     id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/net/InetAddress;Z)V");
                 SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args);
+                JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_net_InetAddress_Z, __args);
             } finally {
                 JNIEnv.DeleteLocalRef (native_apSsid);
                 JNIEnv.DeleteLocalRef (native_apBssid);
@@ -83,10 +83,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getDCBytes2 == IntPtr.Zero)
                 id_getDCBytes2 = JNIEnv.GetMethodID (class_ref, "getDCBytes2", "()[[B");
-            if (((object) this).GetType () == ThresholdType)
-                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getDCBytes2), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
+            if (GetType () == ThresholdType)
+                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getDCBytes2), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
             else
-                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDCBytes2", "()[[B")), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
+                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDCBytes2", "()[[B")), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
         }
 
         static Delegate cb_getGCBytes2;
@@ -110,10 +110,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getGCBytes2 == IntPtr.Zero)
                 id_getGCBytes2 = JNIEnv.GetMethodID (class_ref, "getGCBytes2", "()[[B");
-            if (((object) this).GetType () == ThresholdType)
-                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getGCBytes2), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
+            if (GetType () == ThresholdType)
+                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getGCBytes2), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
             else
-                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGCBytes2", "()[[B")), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
+                return (byte[][]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGCBytes2", "()[[B")), JniHandleOwnership.TransferLocalRef, typeof (byte[]));
         }
     }
 }

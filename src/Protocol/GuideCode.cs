@@ -34,19 +34,19 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         [global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
         public GuideCode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
-            if (((object) this).GetType () != typeof (GuideCode))
+            if (GetType () != typeof (GuideCode))
             {
-                SetHandle(JNIEnv.StartCreateInstance(((object) this).GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance(((global::Java.Lang.Object) this).Handle, "()V");
+                SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance(Handle, "()V");
                 return;
             }
 
             if (id_ctor == IntPtr.Zero)
                 id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
             SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
         }
 
         static Delegate cb_getBytes;
@@ -70,10 +70,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getBytes == IntPtr.Zero)
                 id_getBytes = JNIEnv.GetMethodID (class_ref, "getBytes", "()[B");
-            if (((object) this).GetType () == ThresholdType)
-                return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBytes), JniHandleOwnership.TransferLocalRef, typeof (byte));
+            if (GetType () == ThresholdType)
+                return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getBytes), JniHandleOwnership.TransferLocalRef, typeof (byte));
             else
-                return (byte[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBytes", "()[B")), JniHandleOwnership.TransferLocalRef, typeof (byte));
+                return (byte[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBytes", "()[B")), JniHandleOwnership.TransferLocalRef, typeof (byte));
         }
 
         static Delegate cb_getU8s;
@@ -97,10 +97,10 @@ namespace Com.Lorrador.Android.Esptouch.Protocol {
         {
             if (id_getU8s == IntPtr.Zero)
                 id_getU8s = JNIEnv.GetMethodID (class_ref, "getU8s", "()[C");
-            if (((object) this).GetType () == ThresholdType)
-                return (char[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getU8s), JniHandleOwnership.TransferLocalRef, typeof (char));
+            if (GetType () == ThresholdType)
+                return (char[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_getU8s), JniHandleOwnership.TransferLocalRef, typeof (char));
             else
-                return (char[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getU8s", "()[C")), JniHandleOwnership.TransferLocalRef, typeof (char));
+                return (char[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getU8s", "()[C")), JniHandleOwnership.TransferLocalRef, typeof (char));
         }
     }
 }

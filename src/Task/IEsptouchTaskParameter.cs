@@ -98,7 +98,7 @@ namespace Com.Lorrador.Android.Esptouch.Task
     {
         // Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='IEsptouchTask']/field[@name='DEBUG']"
         [Register("DEBUG")]
-        public const bool Debug = (bool) true;
+        public const bool Debug = true;
 
         internal __IEsptouchTask()
         {

@@ -55,7 +55,7 @@ namespace Com.Lorrador.Android.Esptouch.Task{
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/class[@name='__EsptouchTask']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		public const bool Debug = (bool) true;
+		public const bool Debug = true;
 	}
 
 	static IntPtr id_ctor_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Landroid_content_Context_Lcom_lorrador_android_esptouch_task_IEsptouchTaskParameter_Z;
