@@ -92,11 +92,11 @@ namespace Com.Lorrador.Android.Esptouch.Task
         }
     }
 
-    // Metadata.xml XPath interface reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='IEsptouchTask']"
+    // Metadata.xml XPath interface reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']"
     [Register("com/lorrador/android/esptouch/task/__IEsptouchTask", DoNotGenerateAcw=true)]
     public abstract partial class __IEsptouchTask : Java.Lang.Object
     {
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='IEsptouchTask']/field[@name='DEBUG']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']/field[@name='DEBUG']"
         [Register("DEBUG")]
         public const bool Debug = true;
 
@@ -105,7 +105,7 @@ namespace Com.Lorrador.Android.Esptouch.Task
         }
     }
 
-    // Metadata.xml XPath interface reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='IEsptouchTask']"
+    // Metadata.xml XPath interface reference: path="/api/package[@name='com.lorrador.android.esptouch.task']/interface[@name='__IEsptouchTask']"
     [Obsolete("Use the '__IEsptouchTask' type. This type will be removed in a future release.")]
     [Register("com/lorrador/android/esptouch/task/__IEsptouchTask", DoNotGenerateAcw=true)]
     public abstract partial class __IEsptouchTaskConsts : Com.Lorrador.Android.Esptouch.Task.__IEsptouchTask
